@@ -399,8 +399,10 @@ namespace IxveTia
                 using (MelvinixDataContext DB = new MelvinixDataContext())
                 {
                     // The {0} and {1} placeholders are sent as command parameters, not spliced
-                    // into the SQL text. Every row whose LinkIdKey matches is updated.
-                    DB.ExecuteCommand("UPDATE ToDoTable SET SenderName = {0}  WHERE LinkIdKey = {1}", NewSender, LinkIdKey);
+                    // into the SQL text. A null sender is stored as an empty string, since
+                    // GetSuperVisorUserTasks calls ToUpper on every name. Every row whose
+                    // LinkIdKey matches is updated.
+                    DB.ExecuteCommand("UPDATE ToDoTable SET SenderName = {0}  WHERE LinkIdKey = {1}", NewSender ?? "", LinkIdKey);
                 }
             }
             catch(Exception)
@@ -416,8 +418,9 @@ namespace IxveTia
             {
                 using (MelvinixDataContext DB = new MelvinixDataContext())
                 {
-                    // Unlike ChangeSenderName, rows are selected by IdKey rather than LinkIdKey.
-                    DB.ExecuteCommand("UPDATE ToDoTable SET RecName = {0}  WHERE IdKey = {1}", NewRec, IdKey);
+                    // Unlike ChangeSenderName, rows are selected by IdKey rather than LinkIdKey. A
+                    // null recipient is stored as an empty string.
+                    DB.ExecuteCommand("UPDATE ToDoTable SET RecName = {0}  WHERE IdKey = {1}", NewRec ?? "", IdKey);
                 }
             }
             catch (Exception)

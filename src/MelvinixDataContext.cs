@@ -365,5 +365,1655 @@ namespace IxveTia
 			}
 		}
 	}
+
+	/// <summary>
+	/// Maps dbo.Inventory by its key; nothing reads more of it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Inventory")]
+	public class InventoryLookup : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private string _PartNumber;
+		
+		public InventoryLookup()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PartNumber", DbType="NVarChar(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		public string PartNumber
+		{
+			get
+			{
+				return this._PartNumber;
+			}
+			set
+			{
+				if ((this._PartNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._PartNumber = value;
+					this.SendPropertyChanged("PartNumber");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Maps dbo.Supplier by its key; nothing reads more of it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Supplier")]
+	public class SupplierLookup : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private string _SupplierNumber;
+		
+		public SupplierLookup()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierNumber", DbType="NVarChar(20) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		public string SupplierNumber
+		{
+			get
+			{
+				return this._SupplierNumber;
+			}
+			set
+			{
+				if ((this._SupplierNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._SupplierNumber = value;
+					this.SendPropertyChanged("SupplierNumber");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Maps dbo.OrderHeader by its key; CancelOrders writes it with SQL.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.OrderHeader")]
+	public class OrderHeader : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		public OrderHeader()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL IDENTITY", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One open back order; OrderUser is its owner.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.InventoryBackOrderOpen")]
+	public class InventoryBackOrderOpen : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private string _BackOrderNumber;
+		
+		private string _OrderUser;
+		
+		private bool _Completed;
+		
+		private bool _Closed;
+		
+		private bool _Cancelled;
+		
+		public InventoryBackOrderOpen()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BackOrderNumber", DbType="NVarChar(20) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		public string BackOrderNumber
+		{
+			get
+			{
+				return this._BackOrderNumber;
+			}
+			set
+			{
+				if ((this._BackOrderNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._BackOrderNumber = value;
+					this.SendPropertyChanged("BackOrderNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderUser", DbType="NVarChar(50)")]
+		public string OrderUser
+		{
+			get
+			{
+				return this._OrderUser;
+			}
+			set
+			{
+				if ((this._OrderUser != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderUser = value;
+					this.SendPropertyChanged("OrderUser");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Completed", DbType="Bit NOT NULL")]
+		public bool Completed
+		{
+			get
+			{
+				return this._Completed;
+			}
+			set
+			{
+				if ((this._Completed != value))
+				{
+					this.SendPropertyChanging();
+					this._Completed = value;
+					this.SendPropertyChanged("Completed");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Closed", DbType="Bit NOT NULL")]
+		public bool Closed
+		{
+			get
+			{
+				return this._Closed;
+			}
+			set
+			{
+				if ((this._Closed != value))
+				{
+					this.SendPropertyChanging();
+					this._Closed = value;
+					this.SendPropertyChanged("Closed");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cancelled", DbType="Bit NOT NULL")]
+		public bool Cancelled
+		{
+			get
+			{
+				return this._Cancelled;
+			}
+			set
+			{
+				if ((this._Cancelled != value))
+				{
+					this.SendPropertyChanging();
+					this._Cancelled = value;
+					this.SendPropertyChanged("Cancelled");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One service docket, joined to its job card by JobNumber.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ServiceDocketOpen")]
+	public class ServiceDocketOpen : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private string _ServiceDocketNumber;
+		
+		private string _JobNumber;
+		
+		private string _SupplierName;
+		
+		private string _CustomerName;
+		
+		private string _UserName;
+		
+		private string _PurchaseDate;
+		
+		private System.Nullable<System.DateTime> _CourierDate;
+		
+		private string _ReturnedDate;
+		
+		private bool _Closed;
+		
+		public ServiceDocketOpen()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ServiceDocketNumber", DbType="NVarChar(20) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
+		public string ServiceDocketNumber
+		{
+			get
+			{
+				return this._ServiceDocketNumber;
+			}
+			set
+			{
+				if ((this._ServiceDocketNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._ServiceDocketNumber = value;
+					this.SendPropertyChanged("ServiceDocketNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobNumber", DbType="NVarChar(20)")]
+		public string JobNumber
+		{
+			get
+			{
+				return this._JobNumber;
+			}
+			set
+			{
+				if ((this._JobNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._JobNumber = value;
+					this.SendPropertyChanged("JobNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierName", DbType="NVarChar(100)")]
+		public string SupplierName
+		{
+			get
+			{
+				return this._SupplierName;
+			}
+			set
+			{
+				if ((this._SupplierName != value))
+				{
+					this.SendPropertyChanging();
+					this._SupplierName = value;
+					this.SendPropertyChanged("SupplierName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustomerName", DbType="NVarChar(100)")]
+		public string CustomerName
+		{
+			get
+			{
+				return this._CustomerName;
+			}
+			set
+			{
+				if ((this._CustomerName != value))
+				{
+					this.SendPropertyChanging();
+					this._CustomerName = value;
+					this.SendPropertyChanged("CustomerName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserName", DbType="NVarChar(50)")]
+		public string UserName
+		{
+			get
+			{
+				return this._UserName;
+			}
+			set
+			{
+				if ((this._UserName != value))
+				{
+					this.SendPropertyChanging();
+					this._UserName = value;
+					this.SendPropertyChanged("UserName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PurchaseDate", DbType="NVarChar(50)")]
+		public string PurchaseDate
+		{
+			get
+			{
+				return this._PurchaseDate;
+			}
+			set
+			{
+				if ((this._PurchaseDate != value))
+				{
+					this.SendPropertyChanging();
+					this._PurchaseDate = value;
+					this.SendPropertyChanged("PurchaseDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CourierDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> CourierDate
+		{
+			get
+			{
+				return this._CourierDate;
+			}
+			set
+			{
+				if ((this._CourierDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CourierDate = value;
+					this.SendPropertyChanged("CourierDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ReturnedDate", DbType="NVarChar(50)")]
+		public string ReturnedDate
+		{
+			get
+			{
+				return this._ReturnedDate;
+			}
+			set
+			{
+				if ((this._ReturnedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._ReturnedDate = value;
+					this.SendPropertyChanged("ReturnedDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Closed", DbType="Bit NOT NULL")]
+		public bool Closed
+		{
+			get
+			{
+				return this._Closed;
+			}
+			set
+			{
+				if ((this._Closed != value))
+				{
+					this.SendPropertyChanging();
+					this._Closed = value;
+					this.SendPropertyChanged("Closed");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One quote header; User is the salesperson who owns it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.QuoteHeaderOpen")]
+	public class QuoteHeaderOpen : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _QuoteNumber;
+		
+		private System.Nullable<System.DateTime> _QuoteDate;
+		
+		private string _User;
+		
+		private string _CustomerName;
+		
+		private System.Nullable<decimal> _SubTotal;
+		
+		private System.Nullable<decimal> _Exclusive;
+		
+		private System.Nullable<decimal> _VAT;
+		
+		private System.Nullable<decimal> _Inclusive;
+		
+		private bool _Accepted;
+		
+		private bool _TransactionClosed;
+		
+		private bool _DNPrinted;
+		
+		public QuoteHeaderOpen()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL IDENTITY", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuoteNumber", DbType="NVarChar(20)")]
+		public string QuoteNumber
+		{
+			get
+			{
+				return this._QuoteNumber;
+			}
+			set
+			{
+				if ((this._QuoteNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._QuoteNumber = value;
+					this.SendPropertyChanged("QuoteNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuoteDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> QuoteDate
+		{
+			get
+			{
+				return this._QuoteDate;
+			}
+			set
+			{
+				if ((this._QuoteDate != value))
+				{
+					this.SendPropertyChanging();
+					this._QuoteDate = value;
+					this.SendPropertyChanged("QuoteDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_User", DbType="NVarChar(50)")]
+		public string User
+		{
+			get
+			{
+				return this._User;
+			}
+			set
+			{
+				if ((this._User != value))
+				{
+					this.SendPropertyChanging();
+					this._User = value;
+					this.SendPropertyChanged("User");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustomerName", DbType="NVarChar(100)")]
+		public string CustomerName
+		{
+			get
+			{
+				return this._CustomerName;
+			}
+			set
+			{
+				if ((this._CustomerName != value))
+				{
+					this.SendPropertyChanging();
+					this._CustomerName = value;
+					this.SendPropertyChanged("CustomerName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SubTotal", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> SubTotal
+		{
+			get
+			{
+				return this._SubTotal;
+			}
+			set
+			{
+				if ((this._SubTotal != value))
+				{
+					this.SendPropertyChanging();
+					this._SubTotal = value;
+					this.SendPropertyChanged("SubTotal");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Exclusive", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Exclusive
+		{
+			get
+			{
+				return this._Exclusive;
+			}
+			set
+			{
+				if ((this._Exclusive != value))
+				{
+					this.SendPropertyChanging();
+					this._Exclusive = value;
+					this.SendPropertyChanged("Exclusive");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VAT", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> VAT
+		{
+			get
+			{
+				return this._VAT;
+			}
+			set
+			{
+				if ((this._VAT != value))
+				{
+					this.SendPropertyChanging();
+					this._VAT = value;
+					this.SendPropertyChanged("VAT");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Inclusive", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Inclusive
+		{
+			get
+			{
+				return this._Inclusive;
+			}
+			set
+			{
+				if ((this._Inclusive != value))
+				{
+					this.SendPropertyChanging();
+					this._Inclusive = value;
+					this.SendPropertyChanged("Inclusive");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Accepted", DbType="Bit NOT NULL")]
+		public bool Accepted
+		{
+			get
+			{
+				return this._Accepted;
+			}
+			set
+			{
+				if ((this._Accepted != value))
+				{
+					this.SendPropertyChanging();
+					this._Accepted = value;
+					this.SendPropertyChanged("Accepted");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TransactionClosed", DbType="Bit NOT NULL")]
+		public bool TransactionClosed
+		{
+			get
+			{
+				return this._TransactionClosed;
+			}
+			set
+			{
+				if ((this._TransactionClosed != value))
+				{
+					this.SendPropertyChanging();
+					this._TransactionClosed = value;
+					this.SendPropertyChanged("TransactionClosed");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DNPrinted", DbType="Bit NOT NULL")]
+		public bool DNPrinted
+		{
+			get
+			{
+				return this._DNPrinted;
+			}
+			set
+			{
+				if ((this._DNPrinted != value))
+				{
+					this.SendPropertyChanging();
+					this._DNPrinted = value;
+					this.SendPropertyChanged("DNPrinted");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One purchase order header; User is the buyer who owns it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.OrderHeaderOpen")]
+	public class OrderHeaderOpen : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _OrderNumber;
+		
+		private System.DateTime _OrderDate;
+		
+		private System.Nullable<System.DateTime> _EDDate;
+		
+		private string _SupplierName;
+		
+		private decimal _Inclusive;
+		
+		private bool _Cancelled;
+		
+		private bool _Closed;
+		
+		private bool _Completed;
+		
+		private bool _GRV;
+		
+		private bool _PPO;
+		
+		private string _User;
+		
+		public OrderHeaderOpen()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL IDENTITY", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderNumber", DbType="NVarChar(20)")]
+		public string OrderNumber
+		{
+			get
+			{
+				return this._OrderNumber;
+			}
+			set
+			{
+				if ((this._OrderNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderNumber = value;
+					this.SendPropertyChanged("OrderNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderDate", DbType="DateTime NOT NULL")]
+		public System.DateTime OrderDate
+		{
+			get
+			{
+				return this._OrderDate;
+			}
+			set
+			{
+				if ((this._OrderDate != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderDate = value;
+					this.SendPropertyChanged("OrderDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EDDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> EDDate
+		{
+			get
+			{
+				return this._EDDate;
+			}
+			set
+			{
+				if ((this._EDDate != value))
+				{
+					this.SendPropertyChanging();
+					this._EDDate = value;
+					this.SendPropertyChanged("EDDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierName", DbType="NVarChar(100)")]
+		public string SupplierName
+		{
+			get
+			{
+				return this._SupplierName;
+			}
+			set
+			{
+				if ((this._SupplierName != value))
+				{
+					this.SendPropertyChanging();
+					this._SupplierName = value;
+					this.SendPropertyChanged("SupplierName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Inclusive", DbType="Decimal(18,2) NOT NULL")]
+		public decimal Inclusive
+		{
+			get
+			{
+				return this._Inclusive;
+			}
+			set
+			{
+				if ((this._Inclusive != value))
+				{
+					this.SendPropertyChanging();
+					this._Inclusive = value;
+					this.SendPropertyChanged("Inclusive");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cancelled", DbType="Bit NOT NULL")]
+		public bool Cancelled
+		{
+			get
+			{
+				return this._Cancelled;
+			}
+			set
+			{
+				if ((this._Cancelled != value))
+				{
+					this.SendPropertyChanging();
+					this._Cancelled = value;
+					this.SendPropertyChanged("Cancelled");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Closed", DbType="Bit NOT NULL")]
+		public bool Closed
+		{
+			get
+			{
+				return this._Closed;
+			}
+			set
+			{
+				if ((this._Closed != value))
+				{
+					this.SendPropertyChanging();
+					this._Closed = value;
+					this.SendPropertyChanged("Closed");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Completed", DbType="Bit NOT NULL")]
+		public bool Completed
+		{
+			get
+			{
+				return this._Completed;
+			}
+			set
+			{
+				if ((this._Completed != value))
+				{
+					this.SendPropertyChanging();
+					this._Completed = value;
+					this.SendPropertyChanged("Completed");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GRV", DbType="Bit NOT NULL")]
+		public bool GRV
+		{
+			get
+			{
+				return this._GRV;
+			}
+			set
+			{
+				if ((this._GRV != value))
+				{
+					this.SendPropertyChanging();
+					this._GRV = value;
+					this.SendPropertyChanged("GRV");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PPO", DbType="Bit NOT NULL")]
+		public bool PPO
+		{
+			get
+			{
+				return this._PPO;
+			}
+			set
+			{
+				if ((this._PPO != value))
+				{
+					this.SendPropertyChanging();
+					this._PPO = value;
+					this.SendPropertyChanged("PPO");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_User", DbType="NVarChar(50)")]
+		public string User
+		{
+			get
+			{
+				return this._User;
+			}
+			set
+			{
+				if ((this._User != value))
+				{
+					this.SendPropertyChanging();
+					this._User = value;
+					this.SendPropertyChanged("User");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One task between a sender and a recipient; tasks of one thread share LinkIdKey.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ToDoTable")]
+	public class ToDoTable : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _IdKey;
+		
+		private int _LinkIdKey;
+		
+		private string _SenderName;
+		
+		private string _RecName;
+		
+		private bool _Closed;
+		
+		private bool _CompleteFlag;
+		
+		public ToDoTable()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IdKey", DbType="Int NOT NULL IDENTITY", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true)]
+		public int IdKey
+		{
+			get
+			{
+				return this._IdKey;
+			}
+			set
+			{
+				if ((this._IdKey != value))
+				{
+					this.SendPropertyChanging();
+					this._IdKey = value;
+					this.SendPropertyChanged("IdKey");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LinkIdKey", DbType="Int NOT NULL")]
+		public int LinkIdKey
+		{
+			get
+			{
+				return this._LinkIdKey;
+			}
+			set
+			{
+				if ((this._LinkIdKey != value))
+				{
+					this.SendPropertyChanging();
+					this._LinkIdKey = value;
+					this.SendPropertyChanged("LinkIdKey");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SenderName", DbType="NVarChar(50)")]
+		public string SenderName
+		{
+			get
+			{
+				return this._SenderName;
+			}
+			set
+			{
+				if ((this._SenderName != value))
+				{
+					this.SendPropertyChanging();
+					this._SenderName = value;
+					this.SendPropertyChanged("SenderName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecName", DbType="NVarChar(50)")]
+		public string RecName
+		{
+			get
+			{
+				return this._RecName;
+			}
+			set
+			{
+				if ((this._RecName != value))
+				{
+					this.SendPropertyChanging();
+					this._RecName = value;
+					this.SendPropertyChanged("RecName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Closed", DbType="Bit NOT NULL")]
+		public bool Closed
+		{
+			get
+			{
+				return this._Closed;
+			}
+			set
+			{
+				if ((this._Closed != value))
+				{
+					this.SendPropertyChanging();
+					this._Closed = value;
+					this.SendPropertyChanged("Closed");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompleteFlag", DbType="Bit NOT NULL")]
+		public bool CompleteFlag
+		{
+			get
+			{
+				return this._CompleteFlag;
+			}
+			set
+			{
+				if ((this._CompleteFlag != value))
+				{
+					this.SendPropertyChanging();
+					this._CompleteFlag = value;
+					this.SendPropertyChanged("CompleteFlag");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One job card; CreateUser made it and Technician works on it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.JobCardOpen")]
+	public class JobCardOpen : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _JobNumber;
+		
+		private System.Nullable<System.DateTime> _DateTime;
+		
+		private string _Status;
+		
+		private string _CustomerName;
+		
+		private string _CreateUser;
+		
+		private string _JobCardStatus;
+		
+		private string _Location;
+		
+		private string _Technician;
+		
+		public JobCardOpen()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL IDENTITY", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobNumber", DbType="NVarChar(20)")]
+		public string JobNumber
+		{
+			get
+			{
+				return this._JobNumber;
+			}
+			set
+			{
+				if ((this._JobNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._JobNumber = value;
+					this.SendPropertyChanged("JobNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DateTime", DbType="DateTime")]
+		public System.Nullable<System.DateTime> DateTime
+		{
+			get
+			{
+				return this._DateTime;
+			}
+			set
+			{
+				if ((this._DateTime != value))
+				{
+					this.SendPropertyChanging();
+					this._DateTime = value;
+					this.SendPropertyChanged("DateTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Status", DbType="NVarChar(50)")]
+		public string Status
+		{
+			get
+			{
+				return this._Status;
+			}
+			set
+			{
+				if ((this._Status != value))
+				{
+					this.SendPropertyChanging();
+					this._Status = value;
+					this.SendPropertyChanged("Status");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustomerName", DbType="NVarChar(100)")]
+		public string CustomerName
+		{
+			get
+			{
+				return this._CustomerName;
+			}
+			set
+			{
+				if ((this._CustomerName != value))
+				{
+					this.SendPropertyChanging();
+					this._CustomerName = value;
+					this.SendPropertyChanged("CustomerName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateUser", DbType="NVarChar(50)")]
+		public string CreateUser
+		{
+			get
+			{
+				return this._CreateUser;
+			}
+			set
+			{
+				if ((this._CreateUser != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateUser = value;
+					this.SendPropertyChanged("CreateUser");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobCardStatus", DbType="NVarChar(100)")]
+		public string JobCardStatus
+		{
+			get
+			{
+				return this._JobCardStatus;
+			}
+			set
+			{
+				if ((this._JobCardStatus != value))
+				{
+					this.SendPropertyChanging();
+					this._JobCardStatus = value;
+					this.SendPropertyChanged("JobCardStatus");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Location", DbType="NVarChar(50)")]
+		public string Location
+		{
+			get
+			{
+				return this._Location;
+			}
+			set
+			{
+				if ((this._Location != value))
+				{
+					this.SendPropertyChanging();
+					this._Location = value;
+					this.SendPropertyChanged("Location");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Technician", DbType="NVarChar(50)")]
+		public string Technician
+		{
+			get
+			{
+				return this._Technician;
+			}
+			set
+			{
+				if ((this._Technician != value))
+				{
+					this.SendPropertyChanging();
+					this._Technician = value;
+					this.SendPropertyChanged("Technician");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// One invoice header; Outstanding is what is still owed on it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.InvoiceHeaderOpen")]
+	public class InvoiceHeaderOpen : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _InvoiceNumber;
+		
+		private System.DateTime _InvoiceDate;
+		
+		private string _CustomerNumber;
+		
+		private string _Salesman;
+		
+		private bool _IsWholesale;
+		
+		private System.Nullable<decimal> _Inclusive;
+		
+		private System.Nullable<decimal> _Outstanding;
+		
+		private bool _Cancelled;
+		
+		private bool _TransactionClosed;
+		
+		public InvoiceHeaderOpen()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL IDENTITY", AutoSync=AutoSync.OnInsert, IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceNumber", DbType="NVarChar(20)")]
+		public string InvoiceNumber
+		{
+			get
+			{
+				return this._InvoiceNumber;
+			}
+			set
+			{
+				if ((this._InvoiceNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._InvoiceNumber = value;
+					this.SendPropertyChanged("InvoiceNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceDate", DbType="DateTime NOT NULL")]
+		public System.DateTime InvoiceDate
+		{
+			get
+			{
+				return this._InvoiceDate;
+			}
+			set
+			{
+				if ((this._InvoiceDate != value))
+				{
+					this.SendPropertyChanging();
+					this._InvoiceDate = value;
+					this.SendPropertyChanged("InvoiceDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustomerNumber", DbType="NVarChar(20)")]
+		public string CustomerNumber
+		{
+			get
+			{
+				return this._CustomerNumber;
+			}
+			set
+			{
+				if ((this._CustomerNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._CustomerNumber = value;
+					this.SendPropertyChanged("CustomerNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Salesman", DbType="NVarChar(50)")]
+		public string Salesman
+		{
+			get
+			{
+				return this._Salesman;
+			}
+			set
+			{
+				if ((this._Salesman != value))
+				{
+					this.SendPropertyChanging();
+					this._Salesman = value;
+					this.SendPropertyChanged("Salesman");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsWholesale", DbType="Bit NOT NULL")]
+		public bool IsWholesale
+		{
+			get
+			{
+				return this._IsWholesale;
+			}
+			set
+			{
+				if ((this._IsWholesale != value))
+				{
+					this.SendPropertyChanging();
+					this._IsWholesale = value;
+					this.SendPropertyChanged("IsWholesale");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Inclusive", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Inclusive
+		{
+			get
+			{
+				return this._Inclusive;
+			}
+			set
+			{
+				if ((this._Inclusive != value))
+				{
+					this.SendPropertyChanging();
+					this._Inclusive = value;
+					this.SendPropertyChanged("Inclusive");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Outstanding", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Outstanding
+		{
+			get
+			{
+				return this._Outstanding;
+			}
+			set
+			{
+				if ((this._Outstanding != value))
+				{
+					this.SendPropertyChanging();
+					this._Outstanding = value;
+					this.SendPropertyChanged("Outstanding");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cancelled", DbType="Bit NOT NULL")]
+		public bool Cancelled
+		{
+			get
+			{
+				return this._Cancelled;
+			}
+			set
+			{
+				if ((this._Cancelled != value))
+				{
+					this.SendPropertyChanging();
+					this._Cancelled = value;
+					this.SendPropertyChanged("Cancelled");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TransactionClosed", DbType="Bit NOT NULL")]
+		public bool TransactionClosed
+		{
+			get
+			{
+				return this._TransactionClosed;
+			}
+			set
+			{
+				if ((this._TransactionClosed != value))
+				{
+					this.SendPropertyChanging();
+					this._TransactionClosed = value;
+					this.SendPropertyChanged("TransactionClosed");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((PropertyChanging != null))
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((PropertyChanged != null))
+			{
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
 	#endregion
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
-using QuoteAgingObject;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
