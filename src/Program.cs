@@ -46,7 +46,7 @@ namespace melvinix
                 layout.Controls.Add(list);
             }
 
-            Form main = new Form { Text = "melvinix - " + userName, WindowState = FormWindowState.Maximized };
+            Form main = new Form { Text = "melvinix - " + userName, Size = new System.Drawing.Size(1280, 800), WindowState = FormWindowState.Maximized };
             main.Controls.Add(layout);
 
             jobCards.LoadJobcardOpen(userName);
