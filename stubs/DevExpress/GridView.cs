@@ -377,7 +377,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     // What a GridView shows: its visible columns and, for each row shown, its row handle and the
     // text of its cells.
-    public sealed class GridViewInfo
+    internal sealed class GridViewInfo
     {
         internal const int FooterHandle = int.MinValue;
 
