@@ -1,11 +1,11 @@
 /*
  * Collects open business records for the users a supervisor oversees. Each record set is loaded
- * from MelvinixDataContext, materialised, then trimmed to rows whose user field contains any of the
- * supervised usernames. Every reader opens and disposes its own data context, so returned entities
- * are detached and no state is shared between calls. Service dockets are first joined to job cards
- * by job number so that either creator can match, and open tasks are matched on sender or
- * recipient. A separate routine turns the customer ageing report into per-customer totals, and two
- * commands rename a task's sender or recipient directly in the database.
+ * from MelvinixDataContext, materialised, then trimmed to rows whose user field equals one of the
+ * supervised usernames, ignoring case. Every reader opens and disposes its own data context, so
+ * returned entities are detached and no state is shared between calls. Service dockets are first
+ * joined to job cards by job number so that either creator can match, and open tasks are matched on
+ * sender or recipient. A separate routine turns the customer ageing report into per-customer
+ * totals, and two commands rename a task's sender or recipient directly in the database.
  */
 using System;
 using System.Collections.Generic;
@@ -51,10 +51,10 @@ namespace IxveTia
                 // Only the status filter runs in the database. ToList loads every open invoice,
                 // and the username match then runs in memory.
                 Iol = DB.InvoiceHeaderOpens.Where(IH => IH.Cancelled == false && IH.TransactionClosed == false).ToList();
-                // Matching is by substring, not equality, so a supervised user ANN keeps an
+                // Matching is by whole name, so a supervised user ANN does not keep an
                 // invoice whose Salesman is JOANNE. Each loaded row's Salesman must be non-null
                 // because ToUpper is called on it.
-                Iol = Iol.Where(Items => ULS.Any(w => Items.Salesman.ToUpper().Contains(w.ToUpper()))).ToList();
+                Iol = Iol.Where(Items => ULS.Any(w => Items.Salesman.ToUpper().Equals(w.ToUpper()))).ToList();
             }
             return Iol;
         }
@@ -81,7 +81,7 @@ namespace IxveTia
                 // A quote counts as open only when it is not accepted, not closed and has no DN
                 // printed. The User field decides ownership.
                 Iol = DB.QuoteHeaderOpens.Where(T => T.Accepted == false && T.TransactionClosed == false && T.DNPrinted == false).ToList();
-                Iol = Iol.Where(Items => ULS.Any(w => Items.User.ToUpper().Contains(w.ToUpper()))).ToList();
+                Iol = Iol.Where(Items => ULS.Any(w => Items.User.ToUpper().Equals(w.ToUpper()))).ToList();
             }
             return Iol;
         }
@@ -106,9 +106,9 @@ namespace IxveTia
                 }
 
                 // A back order stays open only while it is neither completed, closed nor
-                // cancelled. OrderUser is matched by the same substring rule.
+                // cancelled. OrderUser is matched by the same whole-name rule.
                 Iol = DB.InventoryBackOrderOpens.Where(T => T.Completed == false && T.Closed == false && T.Cancelled == false).ToList();
-                Iol = Iol.Where(Items => ULS.Any(w => Items.OrderUser.ToUpper().Contains(w.ToUpper()))).ToList();
+                Iol = Iol.Where(Items => ULS.Any(w => Items.OrderUser.ToUpper().Equals(w.ToUpper()))).ToList();
             }
             return Iol;
         }
@@ -135,7 +135,7 @@ namespace IxveTia
                 // Purchase orders are dropped once they are cancelled, closed or received on a
                 // GRV, and ownership comes from User.
                 Iol = DB.OrderHeaderOpens.Where(T => T.Cancelled == false && T.Closed == false && T.GRV == false).ToList();
-                Iol = Iol.Where(Items => ULS.Any(w => Items.User.ToUpper().Contains(w.ToUpper()))).ToList();
+                Iol = Iol.Where(Items => ULS.Any(w => Items.User.ToUpper().Equals(w.ToUpper()))).ToList();
             }
             return Iol;
         }
@@ -164,7 +164,7 @@ namespace IxveTia
                 // that table is not filtered on Closed here.
                 Iol = DB.JobCardOpens.Where(T => T.Status != "DISPATCHED" && T.Status != "COMPLETE" && !DB.ServiceDocketOpens.Select(SD => SD.JobNumber).Contains(T.JobNumber)).ToList();
                 // Ownership of a job card is its CreateUser.
-                Iol = Iol.Where(Items => ULS.Any(w => Items.CreateUser.ToUpper().Contains(w.ToUpper()))).ToList();
+                Iol = Iol.Where(Items => ULS.Any(w => Items.CreateUser.ToUpper().Equals(w.ToUpper()))).ToList();
             }
             return Iol;
         }
@@ -186,10 +186,10 @@ namespace IxveTia
 
                 // The joined open dockets come from GetServiceDocs, which uses its own context. A
                 // row is kept when either the docket's UserName or the linked job card's creator
-                // contains a supervised username, and both fields must be non-null.
+                // equals a supervised username, and both fields must be non-null.
                 Iol = GetServiceDocs();
 
-                Iol = Iol.Where(Items => ULS.Any(w => Items.UserName.ToUpper().Contains(w.ToUpper()) || Items.JobCardUserName.ToUpper().Contains(w.ToUpper()))).ToList();
+                Iol = Iol.Where(Items => ULS.Any(w => Items.UserName.ToUpper().Equals(w.ToUpper()) || Items.JobCardUserName.ToUpper().Equals(w.ToUpper()))).ToList();
             }
             return Iol;
         }
@@ -315,8 +315,7 @@ namespace IxveTia
             using (MelvinixDataContext DB = new MelvinixDataContext())
             {
                 // This is the same join as the parameterless overload, but the user filter runs in
-                // the database and uses equality. Username must therefore equal CreateUser or
-                // UserName in full rather than be contained in it.
+                // the database. Username must equal CreateUser or UserName in full.
                 SDASJC = DB.ServiceDocketOpens.Where(x => x.Closed == false).Join(DB.JobCardOpens,
                     S => S.JobNumber,
                     J => J.JobNumber,
@@ -375,11 +374,11 @@ namespace IxveTia
                 }
 
                 // All open tasks are loaded through GetTaskMainALL and filtered in memory. A task
-                // is kept when its recipient or its sender contains a supervised username, and
+                // is kept when its recipient or its sender equals a supervised username, and
                 // both names must be non-null.
                 TTL = GetTaskMainALL();
 
-                TTL = TTL.Where(Items => ULS.Any(w => Items.RecName.ToUpper().Contains(w.ToUpper()) || Items.SenderName.ToUpper().Contains(w.ToUpper()))).ToList();
+                TTL = TTL.Where(Items => ULS.Any(w => Items.RecName.ToUpper().Equals(w.ToUpper()) || Items.SenderName.ToUpper().Equals(w.ToUpper()))).ToList();
                 // Names are uppercased on the returned objects only. Their context was disposed
                 // inside GetTaskMainALL and nothing here submits the change.
                 foreach (ToDoTable T in TTL) 

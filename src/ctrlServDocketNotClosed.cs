@@ -122,6 +122,7 @@ namespace IxveTia
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
             frm.BringToFront();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
 

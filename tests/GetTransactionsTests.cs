@@ -30,13 +30,13 @@ namespace Tests
         }
 
         [Fact]
-        public void SupervisorMatchesAUsernameInsideALongerNameWithoutCase()
+        public void SupervisorDoesNotMatchAUsernameInsideALongerName()
         {
             Db.Exec("INSERT INTO OrderHeader(OrderNumber, OrderDate, User) VALUES ('P1', @p0, 'JoAnne'), ('P2', @p0, 'bob')", DateTime.Today);
             Db.Exec("INSERT INTO QuoteHeaderOpen(QuoteNumber, User) VALUES ('Q1', 'ANNETTE'), ('Q2', 'bob')");
 
-            Assert.Equal(new[] { "P1" }, GetTransactions.GetSuperVisorUserPO("sup").Select(O => O.OrderNumber));
-            Assert.Equal(new[] { "Q1" }, GetTransactions.GetSuperVisorUserQuotes("SUP").Select(Q => Q.QuoteNumber));
+            Assert.Empty(GetTransactions.GetSuperVisorUserPO("sup"));
+            Assert.Empty(GetTransactions.GetSuperVisorUserQuotes("SUP"));
         }
 
         [Fact]
