@@ -178,17 +178,9 @@ namespace DevExpress.XtraGrid
         }
 
         // A group column has one group sort: adding another replaces it.
-        protected override void InsertItem(int index, GroupSummarySortInfo item)
+        protected override bool SameKey(GroupSummarySortInfo existing, GroupSummarySortInfo item)
         {
-            for (int i = 0; i < Count; i++)
-            {
-                if (this[i].GroupColumn == item.GroupColumn)
-                {
-                    SetItem(i, item);
-                    return;
-                }
-            }
-            base.InsertItem(index, item);
+            return existing.GroupColumn == item.GroupColumn;
         }
     }
 }
@@ -254,17 +246,9 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnSortInfoCollection : DXCollection<GridColumnSortInfo>
     {
         // A column sorts once: adding it again replaces its entry in place.
-        protected override void InsertItem(int index, GridColumnSortInfo item)
+        protected override bool SameKey(GridColumnSortInfo existing, GridColumnSortInfo item)
         {
-            for (int i = 0; i < Count; i++)
-            {
-                if (this[i].Column == item.Column)
-                {
-                    SetItem(i, item);
-                    return;
-                }
-            }
-            base.InsertItem(index, item);
+            return existing.Column == item.Column;
         }
     }
 }

@@ -116,10 +116,24 @@ namespace DevExpress.Utils
             }
         }
 
+        // An item with the same key as one already held replaces it in place.
         protected override void InsertItem(int index, T item)
         {
+            for (int i = 0; i < Count; i++)
+            {
+                if (SameKey(this[i], item))
+                {
+                    SetItem(i, item);
+                    return;
+                }
+            }
             base.InsertItem(index, item);
             OnChanged();
+        }
+
+        protected virtual bool SameKey(T existing, T item)
+        {
+            return false;
         }
 
         protected override void SetItem(int index, T item)
