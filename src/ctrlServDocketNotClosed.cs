@@ -113,11 +113,10 @@ namespace IxveTia
             object OBJServDocket = gvSD.GetRowCellValue(this.SelectedRow, "ServiceDocketNumber");
             object OBJJobNum = gvSD.GetRowCellValue(this.SelectedRow, "JobNumber");
 
-            Form frm = new MelvinixJC.frmServiceDocket();
-            MelvinixJC.frmServiceDocket frm1 = frm as MelvinixJC.frmServiceDocket;
-            frm1.fAction = 2;
-            frm1.iJobNumber = OBJJobNum.ToString();
-            frm1.iServiceDocketNumber = OBJServDocket.ToString();
+            MelvinixJC.frmServiceDocket frm = new MelvinixJC.frmServiceDocket();
+            frm.fAction = 2;
+            frm.iJobNumber = OBJJobNum.ToString();
+            frm.iServiceDocketNumber = OBJServDocket.ToString();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
             frm.BringToFront();
