@@ -90,9 +90,9 @@ namespace IxveTia
             this.gvJC.Name = "gvJC";
             this.gvJC.OptionsView.ShowFooter = true;
             this.gvJC.OptionsView.ShowGroupPanel = false;
-            this.gvJC.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvHistory_RowClick);
-            this.gvJC.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvHistory_RowCellClick);
-            this.gvJC.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvHistory_FocusedRowChanged);
+            this.gvJC.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvJC_RowClick);
+            this.gvJC.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvJC_RowCellClick);
+            this.gvJC.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvJC_FocusedRowChanged);
             // 
             // colDateTime
             // 

@@ -154,17 +154,17 @@ namespace IxveTia
 			}
 		}
 
-		private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+		private void gvPO_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
 		{
 			this.SelectedRow = e.FocusedRowHandle;
 		}
 
-		private void gridView1_RowCellClick(object sender, RowCellClickEventArgs e)
+		private void gvPO_RowCellClick(object sender, RowCellClickEventArgs e)
 		{
 			this.SelectedRow = e.RowHandle;
 		}
 
-		private void gridView1_RowClick(object sender, RowClickEventArgs e)
+		private void gvPO_RowClick(object sender, RowClickEventArgs e)
 		{
 			this.SelectedRow = e.RowHandle;
 		}
@@ -494,9 +494,9 @@ namespace IxveTia
             this.gvPO.Name = "gvPO";
             this.gvPO.OptionsView.ShowFooter = true;
             this.gvPO.OptionsView.ShowGroupPanel = false;
-            this.gvPO.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gridView1_RowClick);
-            this.gvPO.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridView1_RowCellClick);
-            this.gvPO.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            this.gvPO.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvPO_RowClick);
+            this.gvPO.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvPO_RowCellClick);
+            this.gvPO.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvPO_FocusedRowChanged);
             // 
             // colOrderDate
             // 

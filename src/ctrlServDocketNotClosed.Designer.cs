@@ -95,9 +95,9 @@ namespace IxveTia
             this.gvSD.Name = "gvSD";
             this.gvSD.OptionsView.ShowFooter = true;
             this.gvSD.OptionsView.ShowGroupPanel = false;
-            this.gvSD.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvHistory_RowClick);
-            this.gvSD.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvHistory_RowCellClick);
-            this.gvSD.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvHistory_FocusedRowChanged);
+            this.gvSD.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvSD_RowClick);
+            this.gvSD.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvSD_RowCellClick);
+            this.gvSD.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvSD_FocusedRowChanged);
             // 
             // colServiceDocketNumber
             // 

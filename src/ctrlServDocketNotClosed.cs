@@ -129,17 +129,17 @@ namespace IxveTia
         /// These three handlers keep SelectedRow in step with the row last focused or clicked, so a
         /// button press acts on the row it sits in.
         /// </summary>
-        private void gvHistory_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        private void gvSD_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             this.SelectedRow = e.FocusedRowHandle;
         }
 
-        private void gvHistory_RowCellClick(object sender, RowCellClickEventArgs e)
+        private void gvSD_RowCellClick(object sender, RowCellClickEventArgs e)
         {
             this.SelectedRow = e.RowHandle;
         }
 
-        private void gvHistory_RowClick(object sender, RowClickEventArgs e)
+        private void gvSD_RowClick(object sender, RowClickEventArgs e)
         {
             this.SelectedRow = e.RowHandle;
         }
