@@ -53,17 +53,17 @@ namespace IxveTia
 
                 if (IsMaster)
                 {
-                    List<QuoteHeaderOpen> _tmp = new List<QuoteHeaderOpen>();
-                    _tmp = db.QuoteHeaderOpens.Where(T => T.Accepted == false && T.TransactionClosed == false && T.DNPrinted == false).ToList();
+                    List<QuoteHeaderOpen> quotes = new List<QuoteHeaderOpen>();
+                    quotes = db.QuoteHeaderOpens.Where(T => T.Accepted == false && T.TransactionClosed == false && T.DNPrinted == false).ToList();
 
-                    foreach (QuoteHeaderOpen qho in _tmp)
+                    foreach (QuoteHeaderOpen qho in quotes)
                     {
                         // User names are upper-cased so the same salesperson typed in different
                         // case falls into one group.
                         qho.User = qho.User.ToUpper();
                     }
 
-                    bsQuote.DataSource = _tmp;
+                    bsQuote.DataSource = quotes;
                 }
                 if (IsSupervisor && IsMaster == false)
                 {

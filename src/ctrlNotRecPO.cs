@@ -202,11 +202,11 @@ namespace IxveTia
 		{
 			// The cutoff defaults to six months before today.
 			this.dtCancelBefore.DateTime = DateTime.Today.AddMonths(-6);
-			bool visible_;
+			bool canCancel;
 			// If the rights lookup throws, the panel stays hidden rather than failing the load.
-			try { visible_ = melvinix.PubClass.CancelPurchaseOrder || melvinix.PubClass.IsMaster; }
-			catch { visible_ = false; }
-			this.pnlCancelOld.Visible = visible_;
+			try { canCancel = melvinix.PubClass.CancelPurchaseOrder || melvinix.PubClass.IsMaster; }
+			catch { canCancel = false; }
+			this.pnlCancelOld.Visible = canCancel;
 		}
 
 		/// <summary>
@@ -249,13 +249,13 @@ namespace IxveTia
 				return;
 
 			int cancelled = 0;
-			Cursor current_ = Cursor.Current;
+			Cursor previousCursor = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
 			// On failure the cursor is restored before the message box, so the box doesn't show
 			// the wait cursor.
 			try { cancelled = CancelOrders(orders.Select(o => o.OrderNumber).ToList(), reason); }
-			catch (Exception ex) { Cursor.Current = current_; XtraMessageBox.Show("Nothing was cancelled: " + (ex.InnerException ?? ex).Message, "Purchase Order", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
-			finally { Cursor.Current = current_; }
+			catch (Exception ex) { Cursor.Current = previousCursor; XtraMessageBox.Show("Nothing was cancelled: " + (ex.InnerException ?? ex).Message, "Purchase Order", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+			finally { Cursor.Current = previousCursor; }
 
 			// this form's own db still holds the open entities from this load; re-query on a fresh one so the grid can't fight them
 			this.db = new MelvinixDataContext();
