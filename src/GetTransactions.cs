@@ -28,8 +28,6 @@ namespace IxveTia
         {
             List<InvoiceHeaderOpen> Iol = new List<InvoiceHeaderOpen>();
 
-            List<UserList> ULL = new List<UserList>();
-
             // The supervised users are fetched before the context opens. If the supervisor
             // oversees nobody, ULS stays empty, Any is false for every row and an empty list is
             // returned.
@@ -63,8 +61,6 @@ namespace IxveTia
         {
             List<QuoteHeaderOpen> Iol = new List<QuoteHeaderOpen>();
 
-            List<UserList> ULL = new List<UserList>();
-
             UserList[] ULArray = MelvinixDataLib.Users.GetUserListBySuperVisor(SuperVisor).ToArray();
             using (MelvinixDataContext DB = new MelvinixDataContext())
             {
@@ -89,8 +85,6 @@ namespace IxveTia
         public static List<InventoryBackOrderOpen> GetSuperVisorUserBO(string SuperVisor)
         {
             List<InventoryBackOrderOpen> Iol = new List<InventoryBackOrderOpen>();
-
-            List<UserList> ULL = new List<UserList>();
 
             UserList[] ULArray = MelvinixDataLib.Users.GetUserListBySuperVisor(SuperVisor).ToArray();
             using (MelvinixDataContext DB = new MelvinixDataContext())
@@ -117,8 +111,6 @@ namespace IxveTia
         {
             List<OrderHeaderOpen> Iol = new List<OrderHeaderOpen>();
 
-            List<UserList> ULL = new List<UserList>();
-
             UserList[] ULArray = MelvinixDataLib.Users.GetUserListBySuperVisor(SuperVisor).ToArray();
             using (MelvinixDataContext DB = new MelvinixDataContext())
             {
@@ -143,8 +135,6 @@ namespace IxveTia
         public static List<JobCardOpen> GetSuperVisorUserJC(string SuperVisor)
         {
             List<JobCardOpen> Iol = new List<JobCardOpen>();
-
-            List<UserList> ULL = new List<UserList>();
 
             UserList[] ULArray = MelvinixDataLib.Users.GetUserListBySuperVisor(SuperVisor).ToArray();
             using (MelvinixDataContext DB = new MelvinixDataContext())
@@ -172,8 +162,6 @@ namespace IxveTia
         public static List<SDAndJC> GetSuperVisorUserSD(string SuperVisor)
         {
             List<SDAndJC> Iol = new List<SDAndJC>();
-
-            List<UserList> ULL = new List<UserList>();
 
             UserList[] ULArray = MelvinixDataLib.Users.GetUserListBySuperVisor(SuperVisor).ToArray();
             using (MelvinixDataContext DB = new MelvinixDataContext())
@@ -353,7 +341,7 @@ namespace IxveTia
             using (MelvinixDataContext DB = new MelvinixDataContext())
             {
                 // A task is open only while both Closed and CompleteFlag are false.
-                TL = DB.ToDoTables.Where(x => x.Closed == false && x.CompleteFlag == false).Select(T => T).ToList();
+                TL = DB.ToDoTables.Where(x => x.Closed == false && x.CompleteFlag == false).ToList();
             }
             return TL;
         }
@@ -361,8 +349,6 @@ namespace IxveTia
         public static List<ToDoTable> GetSuperVisorUserTasks(string SuperVisor)
         {
             List<ToDoTable> TTL = new List<ToDoTable>();
-
-            List<UserList> ULL = new List<UserList>();
 
             UserList[] ULArray = MelvinixDataLib.Users.GetUserListBySuperVisor(SuperVisor).ToArray();
             using (MelvinixDataContext DB = new MelvinixDataContext())
